@@ -138,10 +138,11 @@ public class AdmobInterstitial : MonoBehaviour {
 	public void HandleAdClosing(object sender, System.EventArgs args)
 	{
 		print ("HandleAdClosing event received.");
-		// OnAdClosed runs this and HandleAdClosed. isLoaded is cleared first, because
-		// requestInterstitial skips the request while it is true.
+		// OnAdClosed runs this and HandleAdClosed. A shown interstitial is used up, so a new one is
+		// built and requested. isLoaded is cleared first, because requestInterstitial skips the
+		// request while it is true.
 		isLoaded = false;
-		requestInterstitial ();
+		instantiateInterstitital ();
 	}
 	
 	public void HandleAdClosed(object sender, System.EventArgs args)

@@ -29,6 +29,12 @@ public class AdmobRewardedIntertstitial : Singleton<AdmobRewardedIntertstitial> 
         // RewardBasedVideoAd.Instance is one SDK-wide object. The ad unit id is passed on each
         // load instead.
         _RewardBasedVideoAd = RewardBasedVideoAd.Instance;
+        // Registered once, as the object lives on: a registration per request would pile up.
+        _RewardBasedVideoAd.OnAdLoaded += HandleAdLoaded;
+        _RewardBasedVideoAd.OnAdFailedToLoad += HandleAdFailedToLoad;
+        _RewardBasedVideoAd.OnAdOpening += HandleAdOpened;
+        _RewardBasedVideoAd.OnAdClosed += HandleAdClosed;
+        _RewardBasedVideoAd.OnAdLeavingApplication += HandleAdLeftApplication;
 
         requestVideoInterstitial();
 
@@ -40,11 +46,6 @@ public class AdmobRewardedIntertstitial : Singleton<AdmobRewardedIntertstitial> 
                                                     .AddKeyword("unity").Build();
 
         _RewardBasedVideoAd.LoadAd(request, AdNetwork.AD_MOB_VIDEO_INTERSTITIAL_ID);
-        _RewardBasedVideoAd.OnAdLoaded += HandleAdLoaded;
-        _RewardBasedVideoAd.OnAdFailedToLoad += HandleAdFailedToLoad;
-        _RewardBasedVideoAd.OnAdOpening += HandleAdOpened;
-        _RewardBasedVideoAd.OnAdClosed += HandleAdClosed;
-        _RewardBasedVideoAd.OnAdLeavingApplication += HandleAdLeftApplication;
     }
 
     #region Interstitial callback handlers
@@ -87,17 +88,18 @@ public class AdmobRewardedIntertstitial : Singleton<AdmobRewardedIntertstitial> 
 
     public void show()
     {
-        // Shows only after a successful load, then requests the next video straight away.
+        // Shows only a loaded video, which the show uses up, then requests the next one straight away.
         if (isAdAvailable)
         {
             _RewardBasedVideoAd.Show();
+            isAdAvailable = false;
             requestVideoInterstitial();
         }
     }
 
     public void Load()
     {
-        // Requests only while no load has succeeded.
+        // Requests only while no loaded video is waiting.
         if(!isAdAvailable) requestVideoInterstitial();
     }
 }

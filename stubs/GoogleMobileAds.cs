@@ -1,6 +1,7 @@
 // Plain stand-in for the Google Mobile Ads (AdMob) SDK (GoogleMobileAds.Api): only the members that the
 // game's scripts call. A load ends on the next frame, and fails for an empty ad unit id; a shown
-// interstitial or video opens on the next frame and is closed by the player on the one after.
+// interstitial or video opens on the next frame and is closed by the player on the one after. A show
+// uses the loaded ad up, and an ad that is not loaded shows nothing; an interstitial is used once.
 using System;
 using UnityEngine;
 
@@ -26,16 +27,27 @@ namespace GoogleMobileAds.Api
 	{
 		public event EventHandler<EventArgs> OnAdLoaded, OnAdFailedToLoad, OnAdOpening, OnAdClosed, OnAdLeavingApplication;
 		readonly string kind;
+		bool loaded;
 
 		protected Ad(string kind) { this.kind = kind; }
 
 		protected void Load(string adUnitId)
 		{
-			Host.NextFrame(() => Raise(string.IsNullOrEmpty(adUnitId) ? OnAdFailedToLoad : OnAdLoaded));
+			Host.NextFrame(() =>
+			{
+				loaded = !string.IsNullOrEmpty(adUnitId);
+				Raise(loaded ? OnAdLoaded : OnAdFailedToLoad);
+			});
 		}
 
 		protected void Open()
 		{
+			if (!loaded)
+			{
+				Debug.Log("[AdMob] " + kind + " not loaded");
+				return;
+			}
+			loaded = false;
 			Host.NextFrame(() =>
 			{
 				Debug.Log("[AdMob] " + kind + " opened");
@@ -69,11 +81,13 @@ namespace GoogleMobileAds.Api
 	public class InterstitialAd : Ad
 	{
 		readonly string adUnitId;
+		bool used;
 
 		public InterstitialAd(string adUnitId) : base("interstitial") { this.adUnitId = adUnitId; }
 
-		public void LoadAd(AdRequest request) { Load(adUnitId); }
-		public void Show() { Open(); }
+		// Once shown, this object loads no more ads.
+		public void LoadAd(AdRequest request) { Load(used ? null : adUnitId); }
+		public void Show() { used = true; Open(); }
 	}
 
 	public class RewardBasedVideoAd : Ad

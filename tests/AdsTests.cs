@@ -115,7 +115,14 @@ public class AdsTests : Run
 		Assert.False(Script<Button>("RewardButton").interactable);
 		Play("frame");
 		Assert.True(Script<Button>("RewardButton").interactable);
-		Assert.Contains("[AdMob] rewarded video opened", Play("click AdmobRewardedIntertstitial show"));
+		AdmobRewardedIntertstitial video = AdmobRewardedIntertstitial.Instance;
+		video.show();
+		// Pressed again before the next video has loaded: not available, so nothing is shown.
+		Assert.False(video.isAdAvailable);
+		video.show();
+		Host.Frame();
+		Assert.Contains("[AdMob] rewarded video opened", Output);
+		Assert.DoesNotContain("[AdMob] rewarded video not loaded", Output);
 	}
 
 	[Fact]
